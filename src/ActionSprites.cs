@@ -38,7 +38,8 @@ public class ActionSprites : MonoBehaviour
 	
 	private void UpdateInput()
 	{
-		// With no joystick, or with player never fetched, any device string collapses to "KBM", so
+		EnsurePlayer();
+		// With no joystick any device string collapses to "KBM", so
 		// a gamepad name only takes effect once a joystick is connected.
 		if(!HasJoystick())
 		{
@@ -67,7 +68,9 @@ public class ActionSprites : MonoBehaviour
 		if(instance!=null)
 		{
 			EnsurePlayer();
-			tmproObj.text = toParse;
+			if(instance.curSpriteSet!=null)
+				tmproObj.spriteAsset = instance.curSpriteSet.spriteAsset;
+			tmproObj.text = instance.SpriteFromAction(toParse);
 		}
 		else
 			tmproObj.text = toParse;
