@@ -78,9 +78,7 @@ public class ActionSprites : MonoBehaviour
 	
 	private string SpriteFromAction(string action)
 	{
-		string retVal = action;
-		
-		return retVal;
+		return action;
 	}
 	
 	private static void EnsurePlayer()
